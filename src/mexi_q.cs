@@ -1,0 +1,20 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class mexi_q : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        if (PlayerPrefs.GetInt("mexi") == 0) watch_ad.SetActive(true);
+        if (PlayerPrefs.GetInt("mexi") == 1) watch_ad.SetActive(false);
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public GameObject watch_ad;
+}
