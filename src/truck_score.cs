@@ -31,9 +31,8 @@ public class truck_score : MonoBehaviour
 
     public virtual void Start()
     {
-        // This read has no effect, because the next line sets the score to 1.
-        score = PlayerPrefs.GetInt("board");
-        score = 1;
+        // The garage opens on the stored board, or on board 1 when none is stored yet.
+        score = PlayerPrefs.GetInt("board", 1);
     }
 
     public virtual void Update()

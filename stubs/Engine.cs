@@ -26,9 +26,9 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, int> values = new Dictionary<string, int>();
 
-        public static int GetInt(string key)
+        public static int GetInt(string key, int defaultValue = 0)
         {
-            return values.GetValueOrDefault(key);
+            return values.GetValueOrDefault(key, defaultValue);
         }
 
         public static void SetInt(string key, int value)

@@ -64,6 +64,9 @@ public class JobTests
         Assert.Equal(2, PlayerPrefs.GetInt("board"));
         Assert.Equal("2/15", Text("garage"));
         Assert.Equal(new[] { "japan" }, boards.Where(Shown));
+        Do("play", "crash", "wait 2.1", "change");
+        Assert.Equal("2/15", Text("garage"));
+        Assert.Equal(2, PlayerPrefs.GetInt("board"));
     }
 
     [Fact]
