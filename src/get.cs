@@ -14,7 +14,6 @@ public class get : MonoBehaviour
             audio.Play();
             // Turning the collider off stops the pickup from scoring twice while it is hidden.
             gameObject.collider.enabled=false;
-            gameObject.collider.enabled=false;
             renderer.enabled=false;
             cub1.SetActive(false);
             cub2.SetActive(false);
