@@ -20,10 +20,6 @@ public class truck_score : MonoBehaviour
         commascore = string.Format("{0:#,###0}", score);
     }
 
-    static truck_score()
-    {
-    }
-
     public virtual void OnGUI()
     {
         txt.text = score + "/15";
